@@ -1,0 +1,287 @@
+namespace VSPortLib
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// TypeLibType 0x10c0 combines the dispatchable, non-extensible and dual flags, so calls may go
+    /// through the vtable or through IDispatch by DispId. The order of members and the DispIds must
+    /// stay as the type library defines them.
+    /// </summary>
+    [Guid("49CD4B3F-7BB6-4952-BA69-158CF9B03EA6")]
+    [TypeLibType(0x10c0)]
+    [ComImport]
+    public interface IVSPortAx
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1)]
+        bool CreatePort([In, MarshalAs(UnmanagedType.BStr)] string PortName);
+        [DispId(2)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        bool Delete();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(3)]
+        int Write([In] ref byte Buffer, [In] int Count);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(4)]
+        int Read(out byte Buffer, [Out, In] ref int Count);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(5)]
+        bool SetDSR([In] bool Dsr);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(6)]
+        bool SetCTS([In] bool Cts);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(9)]
+        bool PurgeQueue();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(10)]
+        bool ResetBus();
+        [DispId(11)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        bool Attach([MarshalAs(UnmanagedType.BStr), In] string PortName);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(12)]
+        bool SetRING([In] bool Ring);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(13)]
+        bool SetDCD([In] bool Dcd);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(14)]
+        bool SetTimeouts([In] int ReadIntervalTimeout, [In] int ReadTotalTimeoutMultiplier, [In] int ReadTotalTimeoutConstant, [In] int WriteTotalTimeoutMultiplier, [In] int WriteTotalTimeoutConstant);
+        [DispId(0x10), MethodImpl(MethodImplOptions.InternalCall)]
+        bool SetStrictBaudrate([In] bool StrictBaudrate);
+        [DispId(0x12), MethodImpl(MethodImplOptions.InternalCall)]
+        bool SetBreak([In] bool Break);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0x13)]
+        bool SetWiring([In] int Dtr, [In] int Rts, [In] int Out1, [In] int Out2);
+        /// <summary>
+        /// The name comes back as a BSTR that the marshaler converts to a managed string.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(20)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string EnumVirtualPort([In] int NumberPort);
+        [DispId(0x17), MethodImpl(MethodImplOptions.InternalCall)]
+        int WriteStr([MarshalAs(UnmanagedType.BStr), In] string String);
+        [DispId(0x18), MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string ReadStr();
+        /// <summary>
+        /// The result comes back as a VARIANT and is unboxed into object, so callers must cast it
+        /// to the runtime type they receive.
+        /// </summary>
+        [DispId(0x19)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Struct)]
+        object ReadArray([In] int Count);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0x1a)]
+        int WriteArray([In, MarshalAs(UnmanagedType.Struct)] object Buffer);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0x22)]
+        bool SetLineControl([In] int StopBits, [In] int Parity, [In] int WordLength);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0x23)]
+        bool SetHandflow([In] uint ControlHandShake, [In] uint FlowReplace, [In] int XOnLimit, [In] int XOffLimit);
+        /// <summary>
+        /// The characters are signed bytes, so a character code above 127 has to be cast unchecked
+        /// into sbyte before the call, which gives a negative value.
+        /// </summary>
+        [DispId(0x25), MethodImpl(MethodImplOptions.InternalCall)]
+        bool SetChars([In] sbyte EofChar, [In] sbyte ErrorChar, [In] sbyte BreakChar, [In] sbyte EventChar, [In] sbyte XOnChar, [In] sbyte XOffChar);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0x26)]
+        bool AppendAccessMask([MarshalAs(UnmanagedType.BStr), In] string Mask, [In] bool Access);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0x27)]
+        bool InsertAccessMask([MarshalAs(UnmanagedType.BStr), In] string Mask, [In] bool Access, [In] int Pos);
+        /// <summary>
+        /// Mask and Access are only outputs; their values on entry are ignored. Pos selects the
+        /// entry, counted the same way as in InsertAccessMask and DeleteAccessMask.
+        /// </summary>
+        [DispId(40), MethodImpl(MethodImplOptions.InternalCall)]
+        bool GetAccessMask([In] int Pos, [MarshalAs(UnmanagedType.BStr)] out string Mask, out bool Access);
+        [DispId(0x2a), MethodImpl(MethodImplOptions.InternalCall)]
+        bool DeleteAccessMask([In] int Pos);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0x2b)]
+        bool ClearAccessMask();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0x31)]
+        bool CreatePortEx([MarshalAs(UnmanagedType.BStr), In] string PortName, [MarshalAs(UnmanagedType.BStr), In] string IdUserSession);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(50)]
+        bool AttachEx([MarshalAs(UnmanagedType.BStr)] string PortName, [MarshalAs(UnmanagedType.BStr)] string IdUserSession);
+    }
+
+    /// <summary>
+    /// TypeLibType(6) marks the class as creatable and licensed, and ClassInterface((short) 0)
+    /// means no class interface is generated, so callers reach members only through IVSPortAx. The
+    /// ComSourceInterfaces string is a list of interface names separated by null characters and
+    /// ended by a double null; the event interface name must match _IVSPortAxEvents exactly or
+    /// events cannot be hooked.
+    /// </summary>
+    [ComImport, Guid("E0947E75-CDA3-445F-A577-14A3D40EFCAB"), TypeLibType(6), ClassInterface((short) 0), ComSourceInterfaces("VSPortLib._IVSPortAxEvents\0\0")]
+    public class VSPortAxClass : IVSPortAx, VSPortAx, _IVSPortAxEvents_Event
+    {
+        /// <summary>
+        /// Each extern member here repeats the DispId of the same member in IVSPortAx. Changing one
+        /// without the other sends late-bound calls to a different method.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1)]
+        public virtual extern bool CreatePort([In, MarshalAs(UnmanagedType.BStr)] string PortName);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(2)]
+        public virtual extern bool Delete();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(3)]
+        public virtual extern int Write([In] ref byte Buffer, [In] int Count);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(4)]
+        public virtual extern int Read(out byte Buffer, [Out, In] ref int Count);
+        [DispId(5), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool SetDSR([In] bool Dsr);
+        [DispId(6), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool SetCTS([In] bool Cts);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(9)]
+        public virtual extern bool PurgeQueue();
+        [DispId(10), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool ResetBus();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(11)]
+        public virtual extern bool Attach([In, MarshalAs(UnmanagedType.BStr)] string PortName);
+        [DispId(12), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool SetRING([In] bool Ring);
+        [DispId(13), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool SetDCD([In] bool Dcd);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(14)]
+        public virtual extern bool SetTimeouts([In] int ReadIntervalTimeout, [In] int ReadTotalTimeoutMultiplier, [In] int ReadTotalTimeoutConstant, [In] int WriteTotalTimeoutMultiplier, [In] int WriteTotalTimeoutConstant);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0x10)]
+        public virtual extern bool SetStrictBaudrate([In] bool StrictBaudrate);
+        [DispId(0x12), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool SetBreak([In] bool Break);
+        [DispId(0x13), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool SetWiring([In] int Dtr, [In] int Rts, [In] int Out1, [In] int Out2);
+        [return: MarshalAs(UnmanagedType.BStr)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(20)]
+        public virtual extern string EnumVirtualPort([In] int NumberPort);
+        [DispId(0x17), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern int WriteStr([In, MarshalAs(UnmanagedType.BStr)] string String);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        [DispId(0x18)]
+        public virtual extern string ReadStr();
+        [return: MarshalAs(UnmanagedType.Struct)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0x19)]
+        public virtual extern object ReadArray([In] int Count);
+        [DispId(0x1a), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern int WriteArray([MarshalAs(UnmanagedType.Struct), In] object Buffer);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0x22)]
+        public virtual extern bool SetLineControl([In] int StopBits, [In] int Parity, [In] int WordLength);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0x23)]
+        public virtual extern bool SetHandflow([In] uint ControlHandShake, [In] uint FlowReplace, [In] int XOnLimit, [In] int XOffLimit);
+        [DispId(0x25), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool SetChars([In] sbyte EofChar, [In] sbyte ErrorChar, [In] sbyte BreakChar, [In] sbyte EventChar, [In] sbyte XOnChar, [In] sbyte XOffChar);
+        [DispId(0x26), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool AppendAccessMask([In, MarshalAs(UnmanagedType.BStr)] string Mask, [In] bool Access);
+        [DispId(0x27), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool InsertAccessMask([In, MarshalAs(UnmanagedType.BStr)] string Mask, [In] bool Access, [In] int Pos);
+        [DispId(40), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool GetAccessMask([In] int Pos, [MarshalAs(UnmanagedType.BStr)] out string Mask, out bool Access);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0x2a)]
+        public virtual extern bool DeleteAccessMask([In] int Pos);
+        [DispId(0x2b), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool ClearAccessMask();
+        [DispId(0x31), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool CreatePortEx([MarshalAs(UnmanagedType.BStr), In] string PortName, [In, MarshalAs(UnmanagedType.BStr)] string IdUserSession);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(50)]
+        public virtual extern bool AttachEx([MarshalAs(UnmanagedType.BStr)] string PortName, [MarshalAs(UnmanagedType.BStr)] string IdUserSession);
+    }
+
+    /// <summary>
+    /// InterfaceType 2 makes this a dispatch-only interface, so the component raises events purely
+    /// by DispId. The DispIds below must match the component's own numbering, or handlers will
+    /// receive the wrong notification.
+    /// </summary>
+    [ComImport, Guid("63BFB825-3877-46BB-99D3-47084EDCF250"), InterfaceType((short) 2), TypeLibType(0x1000)]
+    public interface _IVSPortAxEvents
+    {
+        /// <summary>
+        /// Count is the number reported by the component when data arrives; a handler then reads it
+        /// with Read, ReadStr or ReadArray.
+        /// </summary>
+        [DispId(1), MethodImpl(MethodImplOptions.InternalCall)]
+        void OnRxChar([In] int Count);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(2)]
+        void OnDTR([In] bool Dtr);
+        [DispId(3), MethodImpl(MethodImplOptions.InternalCall)]
+        void OnRTS([In] bool Rts);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(4)]
+        void OnRING([In] bool Ring);
+        [DispId(5), MethodImpl(MethodImplOptions.InternalCall)]
+        void OnOpenClose([In] bool Opened);
+        [DispId(6), MethodImpl(MethodImplOptions.InternalCall)]
+        void OnTimeouts([In] int ReadIntervalTimeout, [In] int ReadTotalTimeoutMultiplier, [In] int ReadTotalTimeoutConstant, [In] int WriteTotalTimeoutMultiplier, [In] int WriteTotalTimeoutConstant);
+        [DispId(7), MethodImpl(MethodImplOptions.InternalCall)]
+        void OnLineControl([In] int StopBits, [In] int Parity, [In] int WordLength);
+        [DispId(8), MethodImpl(MethodImplOptions.InternalCall)]
+        void OnHandflow([In] int ControlHandShake, [In] int FlowReplace, [In] int XOnLimit, [In] int XOffLimit);
+        /// <summary>
+        /// The same characters arrive here as int, not sbyte, so a handler cannot compare them with
+        /// the values passed to SetChars without converting one side.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(9)]
+        void OnSpecialChars([In] int EofChar, [In] int ErrorChar, [In] int BreakChar, [In] int EventChar, [In] int XOnChar, [In] int XOffChar);
+        [DispId(10), MethodImpl(MethodImplOptions.InternalCall)]
+        void OnBaudRate([In] int Baudrate);
+        [DispId(11), MethodImpl(MethodImplOptions.InternalCall)]
+        void OnEvent([In] int EvtMask);
+        [DispId(12), MethodImpl(MethodImplOptions.InternalCall)]
+        void OnBreak([In] bool bBreak);
+    }
+
+    /// <summary>
+    /// These delegates are hidden from COM because only the managed event adapter uses them, one
+    /// for each method of _IVSPortAxEvents with a matching signature.
+    /// </summary>
+    [ComVisible(false)]
+    public delegate void _IVSPortAxEvents_OnBaudRateEventHandler([In] int Baudrate);
+    [ComVisible(false)]
+    public delegate void _IVSPortAxEvents_OnBreakEventHandler([In] bool bBreak);
+    [ComVisible(false)]
+    public delegate void _IVSPortAxEvents_OnDTREventHandler([In] bool Dtr);
+    [ComVisible(false)]
+    public delegate void _IVSPortAxEvents_OnEventEventHandler([In] int EvtMask);
+    [ComVisible(false)]
+    public delegate void _IVSPortAxEvents_OnHandflowEventHandler([In] int ControlHandShake, [In] int FlowReplace, [In] int XOnLimit, [In] int XOffLimit);
+    [ComVisible(false)]
+    public delegate void _IVSPortAxEvents_OnLineControlEventHandler([In] int StopBits, [In] int Parity, [In] int WordLength);
+    [ComVisible(false)]
+    public delegate void _IVSPortAxEvents_OnOpenCloseEventHandler([In] bool Opened);
+    [ComVisible(false)]
+    public delegate void _IVSPortAxEvents_OnRINGEventHandler([In] bool Ring);
+    [ComVisible(false)]
+    public delegate void _IVSPortAxEvents_OnRTSEventHandler([In] bool Rts);
+    [ComVisible(false)]
+    public delegate void _IVSPortAxEvents_OnRxCharEventHandler([In] int Count);
+    [ComVisible(false)]
+    public delegate void _IVSPortAxEvents_OnSpecialCharsEventHandler([In] int EofChar, [In] int ErrorChar, [In] int BreakChar, [In] int EventChar, [In] int XOnChar, [In] int XOffChar);
+    [ComVisible(false)]
+    public delegate void _IVSPortAxEvents_OnTimeoutsEventHandler([In] int ReadIntervalTimeout, [In] int ReadTotalTimeoutMultiplier, [In] int ReadTotalTimeoutConstant, [In] int WriteTotalTimeoutMultiplier, [In] int WriteTotalTimeoutConstant);
+}
