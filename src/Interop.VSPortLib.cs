@@ -118,6 +118,15 @@ namespace VSPortLib
     }
 
     /// <summary>
+    /// The coclass interface: `new VSPortAx()` creates a VSPortAxClass. It adds no members of its
+    /// own to IVSPortAx and the events.
+    /// </summary>
+    [ComImport, Guid("49CD4B3F-7BB6-4952-BA69-158CF9B03EA6"), CoClass(typeof(VSPortAxClass))]
+    public interface VSPortAx : IVSPortAx, _IVSPortAxEvents_Event
+    {
+    }
+
+    /// <summary>
     /// TypeLibType(6) marks the class as creatable and licensed, and ClassInterface((short) 0)
     /// means no class interface is generated, so callers reach members only through IVSPortAx. The
     /// ComSourceInterfaces string is a list of interface names separated by null characters and
@@ -209,6 +218,18 @@ namespace VSPortLib
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(50)]
         public virtual extern bool AttachEx([MarshalAs(UnmanagedType.BStr)] string PortName, [MarshalAs(UnmanagedType.BStr)] string IdUserSession);
+        public virtual extern event _IVSPortAxEvents_OnRxCharEventHandler OnRxChar;
+        public virtual extern event _IVSPortAxEvents_OnDTREventHandler OnDTR;
+        public virtual extern event _IVSPortAxEvents_OnRTSEventHandler OnRTS;
+        public virtual extern event _IVSPortAxEvents_OnRINGEventHandler OnRING;
+        public virtual extern event _IVSPortAxEvents_OnOpenCloseEventHandler OnOpenClose;
+        public virtual extern event _IVSPortAxEvents_OnTimeoutsEventHandler OnTimeouts;
+        public virtual extern event _IVSPortAxEvents_OnLineControlEventHandler OnLineControl;
+        public virtual extern event _IVSPortAxEvents_OnHandflowEventHandler OnHandflow;
+        public virtual extern event _IVSPortAxEvents_OnSpecialCharsEventHandler OnSpecialChars;
+        public virtual extern event _IVSPortAxEvents_OnBaudRateEventHandler OnBaudRate;
+        public virtual extern event _IVSPortAxEvents_OnEventEventHandler OnEvent;
+        public virtual extern event _IVSPortAxEvents_OnBreakEventHandler OnBreak;
     }
 
     /// <summary>
@@ -254,6 +275,27 @@ namespace VSPortLib
         void OnEvent([In] int EvtMask);
         [DispId(12), MethodImpl(MethodImplOptions.InternalCall)]
         void OnBreak([In] bool bBreak);
+    }
+
+    /// <summary>
+    /// The managed face of _IVSPortAxEvents, one event for each of its members. The runtime hooks a
+    /// handler by constructing the provider named in ComEventInterface with the control.
+    /// </summary>
+    [ComEventInterface(typeof(_IVSPortAxEvents), typeof(_IVSPortAxEvents_EventProvider)), ComVisible(false), TypeLibType((short) 0x10)]
+    public interface _IVSPortAxEvents_Event
+    {
+        event _IVSPortAxEvents_OnRxCharEventHandler OnRxChar;
+        event _IVSPortAxEvents_OnDTREventHandler OnDTR;
+        event _IVSPortAxEvents_OnRTSEventHandler OnRTS;
+        event _IVSPortAxEvents_OnRINGEventHandler OnRING;
+        event _IVSPortAxEvents_OnOpenCloseEventHandler OnOpenClose;
+        event _IVSPortAxEvents_OnTimeoutsEventHandler OnTimeouts;
+        event _IVSPortAxEvents_OnLineControlEventHandler OnLineControl;
+        event _IVSPortAxEvents_OnHandflowEventHandler OnHandflow;
+        event _IVSPortAxEvents_OnSpecialCharsEventHandler OnSpecialChars;
+        event _IVSPortAxEvents_OnBaudRateEventHandler OnBaudRate;
+        event _IVSPortAxEvents_OnEventEventHandler OnEvent;
+        event _IVSPortAxEvents_OnBreakEventHandler OnBreak;
     }
 
     /// <summary>
