@@ -4,12 +4,16 @@ using VSPortLib;
 using VSPortLib.Stubs;
 using Xunit;
 
-public class EventTests
+public class EventTests : IDisposable
 {
     readonly VSPortAxStandIn control = new VSPortAxStandIn();
     readonly List<string> heard = new List<string>();
 
     void RxChar() => control.Raise(sink => sink.OnRxChar(1));
+
+    // Hooked handlers are detached, so no connection point is left for the runtime to release
+    // while the test domain unloads and the stand-in's slots are already gone.
+    public void Dispose() => ((IDisposable) control.Events).Dispose();
 
     [Fact]
     public void ReceivedDataIsAnnouncedWithItsCountAndRead()
