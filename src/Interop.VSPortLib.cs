@@ -5,12 +5,12 @@ namespace VSPortLib
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// TypeLibType 0x10c0 combines the dispatchable, non-extensible and dual flags, so calls may go
+    /// The type library flags make it dual, dispatchable and non-extensible, so calls may go
     /// through the vtable or through IDispatch by DispId. The order of members and the DispIds must
     /// stay as the type library defines them.
     /// </summary>
     [Guid("49CD4B3F-7BB6-4952-BA69-158CF9B03EA6")]
-    [TypeLibType(0x10c0)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     [ComImport]
     public interface IVSPortAx
     {
@@ -127,13 +127,13 @@ namespace VSPortLib
     }
 
     /// <summary>
-    /// TypeLibType(6) marks the class as creatable and licensed, and ClassInterface((short) 0)
+    /// TypeLibType(6) marks the class as creatable and licensed, and ClassInterfaceType.None
     /// means no class interface is generated, so callers reach members only through IVSPortAx. The
     /// ComSourceInterfaces string is a list of interface names separated by null characters and
     /// ended by a double null; the event interface name must match _IVSPortAxEvents exactly or
     /// events cannot be hooked.
     /// </summary>
-    [ComImport, Guid("E0947E75-CDA3-445F-A577-14A3D40EFCAB"), TypeLibType(6), ClassInterface((short) 0), ComSourceInterfaces("VSPortLib._IVSPortAxEvents\0\0")]
+    [ComImport, Guid("E0947E75-CDA3-445F-A577-14A3D40EFCAB"), TypeLibType(6), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("VSPortLib._IVSPortAxEvents\0\0")]
     public class VSPortAxClass : IVSPortAx, VSPortAx, _IVSPortAxEvents_Event
     {
         /// <summary>
@@ -233,11 +233,11 @@ namespace VSPortLib
     }
 
     /// <summary>
-    /// InterfaceType 2 makes this a dispatch-only interface, so the component raises events purely
+    /// InterfaceIsIDispatch makes it a dispatch-only interface, so the component raises events purely
     /// by DispId. The DispIds below must match the component's own numbering, or handlers will
     /// receive the wrong notification.
     /// </summary>
-    [ComImport, Guid("63BFB825-3877-46BB-99D3-47084EDCF250"), InterfaceType((short) 2), TypeLibType(0x1000)]
+    [ComImport, Guid("63BFB825-3877-46BB-99D3-47084EDCF250"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDispatchable)]
     public interface _IVSPortAxEvents
     {
         /// <summary>
@@ -281,7 +281,7 @@ namespace VSPortLib
     /// The managed face of _IVSPortAxEvents, one event for each of its members. The runtime hooks a
     /// handler by constructing the provider named in ComEventInterface with the control.
     /// </summary>
-    [ComEventInterface(typeof(_IVSPortAxEvents), typeof(_IVSPortAxEvents_EventProvider)), ComVisible(false), TypeLibType((short) 0x10)]
+    [ComEventInterface(typeof(_IVSPortAxEvents), typeof(_IVSPortAxEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface _IVSPortAxEvents_Event
     {
         event _IVSPortAxEvents_OnRxCharEventHandler OnRxChar;
