@@ -50,12 +50,12 @@ namespace VSPortLib
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(14)]
         bool SetTimeouts([In] int ReadIntervalTimeout, [In] int ReadTotalTimeoutMultiplier, [In] int ReadTotalTimeoutConstant, [In] int WriteTotalTimeoutMultiplier, [In] int WriteTotalTimeoutConstant);
-        [DispId(0x10), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(16), MethodImpl(MethodImplOptions.InternalCall)]
         bool SetStrictBaudrate([In] bool StrictBaudrate);
-        [DispId(0x12), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(18), MethodImpl(MethodImplOptions.InternalCall)]
         bool SetBreak([In] bool Break);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(0x13)]
+        [DispId(19)]
         bool SetWiring([In] int Dtr, [In] int Rts, [In] int Out1, [In] int Out2);
         /// <summary>
         /// The name comes back as a BSTR that the marshaler converts to a managed string.
@@ -64,39 +64,39 @@ namespace VSPortLib
         [DispId(20)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string EnumVirtualPort([In] int NumberPort);
-        [DispId(0x17), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(23), MethodImpl(MethodImplOptions.InternalCall)]
         int WriteStr([MarshalAs(UnmanagedType.BStr), In] string String);
-        [DispId(0x18), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(24), MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string ReadStr();
         /// <summary>
         /// The result comes back as a VARIANT and is unboxed into object, so callers must cast it
         /// to the runtime type they receive.
         /// </summary>
-        [DispId(0x19)]
+        [DispId(25)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Struct)]
         object ReadArray([In] int Count);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(0x1a)]
+        [DispId(26)]
         int WriteArray([In, MarshalAs(UnmanagedType.Struct)] object Buffer);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(0x22)]
+        [DispId(34)]
         bool SetLineControl([In] int StopBits, [In] int Parity, [In] int WordLength);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(0x23)]
+        [DispId(35)]
         bool SetHandflow([In] uint ControlHandShake, [In] uint FlowReplace, [In] int XOnLimit, [In] int XOffLimit);
         /// <summary>
         /// The characters are signed bytes, so a character code above 127 has to be cast unchecked
         /// into sbyte before the call, which gives a negative value.
         /// </summary>
-        [DispId(0x25), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(37), MethodImpl(MethodImplOptions.InternalCall)]
         bool SetChars([In] sbyte EofChar, [In] sbyte ErrorChar, [In] sbyte BreakChar, [In] sbyte EventChar, [In] sbyte XOnChar, [In] sbyte XOffChar);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(0x26)]
+        [DispId(38)]
         bool AppendAccessMask([MarshalAs(UnmanagedType.BStr), In] string Mask, [In] bool Access);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(0x27)]
+        [DispId(39)]
         bool InsertAccessMask([MarshalAs(UnmanagedType.BStr), In] string Mask, [In] bool Access, [In] int Pos);
         /// <summary>
         /// Mask and Access are only outputs; their values on entry are ignored. Pos selects the
@@ -104,13 +104,13 @@ namespace VSPortLib
         /// </summary>
         [DispId(40), MethodImpl(MethodImplOptions.InternalCall)]
         bool GetAccessMask([In] int Pos, [MarshalAs(UnmanagedType.BStr)] out string Mask, out bool Access);
-        [DispId(0x2a), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(42), MethodImpl(MethodImplOptions.InternalCall)]
         bool DeleteAccessMask([In] int Pos);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(0x2b)]
+        [DispId(43)]
         bool ClearAccessMask();
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(0x31)]
+        [DispId(49)]
         bool CreatePortEx([MarshalAs(UnmanagedType.BStr), In] string PortName, [MarshalAs(UnmanagedType.BStr), In] string IdUserSession);
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(50)]
@@ -172,48 +172,48 @@ namespace VSPortLib
         [DispId(14)]
         public virtual extern bool SetTimeouts([In] int ReadIntervalTimeout, [In] int ReadTotalTimeoutMultiplier, [In] int ReadTotalTimeoutConstant, [In] int WriteTotalTimeoutMultiplier, [In] int WriteTotalTimeoutConstant);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(0x10)]
+        [DispId(16)]
         public virtual extern bool SetStrictBaudrate([In] bool StrictBaudrate);
-        [DispId(0x12), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(18), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool SetBreak([In] bool Break);
-        [DispId(0x13), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(19), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool SetWiring([In] int Dtr, [In] int Rts, [In] int Out1, [In] int Out2);
         [return: MarshalAs(UnmanagedType.BStr)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(20)]
         public virtual extern string EnumVirtualPort([In] int NumberPort);
-        [DispId(0x17), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(23), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int WriteStr([In, MarshalAs(UnmanagedType.BStr)] string String);
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
-        [DispId(0x18)]
+        [DispId(24)]
         public virtual extern string ReadStr();
         [return: MarshalAs(UnmanagedType.Struct)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(0x19)]
+        [DispId(25)]
         public virtual extern object ReadArray([In] int Count);
-        [DispId(0x1a), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(26), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int WriteArray([MarshalAs(UnmanagedType.Struct), In] object Buffer);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(0x22)]
+        [DispId(34)]
         public virtual extern bool SetLineControl([In] int StopBits, [In] int Parity, [In] int WordLength);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(0x23)]
+        [DispId(35)]
         public virtual extern bool SetHandflow([In] uint ControlHandShake, [In] uint FlowReplace, [In] int XOnLimit, [In] int XOffLimit);
-        [DispId(0x25), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(37), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool SetChars([In] sbyte EofChar, [In] sbyte ErrorChar, [In] sbyte BreakChar, [In] sbyte EventChar, [In] sbyte XOnChar, [In] sbyte XOffChar);
-        [DispId(0x26), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(38), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool AppendAccessMask([In, MarshalAs(UnmanagedType.BStr)] string Mask, [In] bool Access);
-        [DispId(0x27), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(39), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool InsertAccessMask([In, MarshalAs(UnmanagedType.BStr)] string Mask, [In] bool Access, [In] int Pos);
         [DispId(40), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool GetAccessMask([In] int Pos, [MarshalAs(UnmanagedType.BStr)] out string Mask, out bool Access);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(0x2a)]
+        [DispId(42)]
         public virtual extern bool DeleteAccessMask([In] int Pos);
-        [DispId(0x2b), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(43), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool ClearAccessMask();
-        [DispId(0x31), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(49), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool CreatePortEx([MarshalAs(UnmanagedType.BStr), In] string PortName, [In, MarshalAs(UnmanagedType.BStr)] string IdUserSession);
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(50)]
