@@ -241,15 +241,12 @@ namespace VSPortLib
 		// Init find the right ConnectionPoint
 		private void Init()
 		{
-		    System.Runtime.InteropServices.ComTypes.IConnectionPoint pConnectionPoint = null;
 			// Interface ID of the outgoing event interface this provider listens on.
 			// FindConnectionPoint takes it by ref.
-			Guid IID_IVSPortAxEvents = new Guid(new byte[] {0x25,0xB8,0xBF,0x63,0x77,0x38,0xBB,0x46,0x99,0xD3,0x47,0x8,0x4E,0xDC,0xF2,0x50});
+			Guid IID_IVSPortAxEvents = typeof(_IVSPortAxEvents).GUID;
 			// A control with no connection point for this ID makes the call fail and throw.
 			// m_ConnectionPoint then stays null, so the next add retries Init.
-			m_ConnectionPointContainer.FindConnectionPoint(ref IID_IVSPortAxEvents, out pConnectionPoint);
-			
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) pConnectionPoint;
+			m_ConnectionPointContainer.FindConnectionPoint(ref IID_IVSPortAxEvents, out m_ConnectionPoint);
 			// The list is created only together with the connection point, so a non-null list
 			// means m_ConnectionPoint is set. The remove methods rely on this when they check only
 			// the list.
